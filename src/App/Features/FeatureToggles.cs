@@ -1,0 +1,36 @@
+using System.Runtime.CompilerServices;
+using HgyaYIQGtwLLu7LVmUy;
+
+namespace App.Features
+{
+	internal class FeatureToggles : drvJFpSNG7UGoFSf5PQ.RbmlaCSPmuAAv31Eist
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public FeatureToggles()
+		{
+			// Both constructors call this initializer, so any added constructor should call it as
+			// well.
+			F6Iy5CVFJ3kUvcncFXp.Initializer.lWsyGe4Dshy1v();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public FeatureToggles(ToggleOptions b) : base(b)
+		{
+			// Runs only after the base constructor has received the options.
+			F6Iy5CVFJ3kUvcncFXp.Initializer.lWsyGe4Dshy1v();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsEnabled()
+		{
+			// Fixed result that never depends on the options.
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsDisabled()
+		{
+			return false;
+		}
+	}
+}

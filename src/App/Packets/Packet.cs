@@ -1,0 +1,13 @@
+namespace App.Packets
+{
+    /// <summary>
+    /// Both getters return the stored arrays themselves, not copies.
+    /// </summary>
+    internal class Packet : PacketBase
+    {
+        private byte[] header;
+        private byte[] payload;
+        public byte[] GetPayload() { return payload; }
+        public byte[] GetHeader() { return header; }
+    }
+}

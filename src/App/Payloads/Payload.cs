@@ -1,0 +1,11 @@
+namespace App.Payloads
+{
+    internal class Payload : PacketBase
+    {
+        private byte[] content;
+        /// <summary>
+        /// Returns the stored array itself rather than a copy.
+        /// </summary>
+        public byte[] GetContent() { return content; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace MarkerPackets
+{
+	internal class MarkerPacket : ExtendedPacketBase
+	{
+		/// <summary>
+		/// Set only at construction; nothing shown assigns it.
+		/// </summary>
+		internal readonly int MarkerCode;
+	}
+}

@@ -1,0 +1,181 @@
+using System.Collections;
+using System.Runtime.CompilerServices;
+using System.Text;
+
+namespace Trees
+{
+/// <summary>
+/// A node in a tree.
+/// </summary>
+	internal partial class TreeNode
+	{
+		/// <summary>
+		/// Holds child nodes.
+		/// </summary>
+		protected IList ChildList;
+		/// <summary>
+		/// Stored as given and copied on clone; nothing here updates it when the node is moved.
+		/// </summary>
+		protected int Depth;
+		/// <summary>
+		/// Items of this node.
+		/// </summary>
+		protected IChangeSet ItemSet;
+		/// <summary>
+		/// Parent node.
+		/// </summary>
+		protected TreeNode ParentNode;
+		protected IChangeSet ExtraSet;
+		/// <summary>
+		/// Name of the node.
+		/// </summary>
+		protected string Text;
+		protected bool EnabledState;
+		public virtual int Level
+		{
+			get { return Depth; }
+		}
+		/// <summary>
+		/// Gets the child nodes of this node.
+		/// </summary>
+		public virtual IEnumerable Children
+		{
+			// Wrapped so callers can enumerate children but cannot add or remove them except
+			// through AddChild and RemoveChild.
+			get { return new ReadOnlyEnumerable(ChildList); }
+		}
+		/// <summary>
+		/// Gets or sets whether this node is enabled.
+		/// </summary>
+		public virtual bool Enabled
+		{
+			get { return EnabledState; }
+			set { EnabledState = value; }
+		}
+		/// <summary>
+		/// Gets a copy of the extra items of this node.
+		/// </summary>
+		public virtual IChangeSet Extras
+		{
+			get { return new ChangeSet((IEnumerable)ExtraSet); }
+		}
+		/// <summary>
+		/// Gets the name of this node.
+		/// </summary>
+		public virtual string Name
+		{
+			get { return Text; }
+		}
+		/// <summary>
+		/// Gets a boolean value indicating if the node has child nodes.
+		/// </summary>
+		public virtual bool HasChildren
+		{
+			get { return ChildList.Count != 0; }
+		}
+		/// <summary>
+		/// Gets or sets a copy of the items of this node.
+		/// </summary>
+		public virtual IChangeSet Items
+		{
+			// Getter and setter both copy, so the stored set is never shared with callers.
+			get { return new ChangeSet((IEnumerable)ItemSet); }
+			set { ItemSet = new ChangeSet((IEnumerable)value); }
+		}
+		/// <summary>
+		/// Gets or sets the parent node of the current node.
+		/// </summary>
+		public virtual TreeNode Parent
+		{
+			get { return ParentNode; }
+			set { ParentNode = value; }
+		}
+		/// <summary>
+		/// Adds a child node to this node.
+		/// </summary>
+		/// <param name="b">The child node</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void AddChild(TreeNode b)
+		{
+			// The parent link is set before insertion; the child is not removed from any previous
+			// parent's list, so adding a node twice or to two parents leaves it listed in both.
+			b.Parent = this;
+			this.ChildList.Add(b);
+		}
+		/// <summary>
+		/// Removes a child node.
+		/// </summary>
+		/// <param name="b">The child node to remove</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void RemoveChild(TreeNode b)
+		{
+			// Only unlinks from this list; the removed node keeps its Parent reference. Removing a
+			// node that is not a child does nothing.
+			this.ChildList.Remove(b);
+		}
+		/// <summary>
+		/// Creates a string representation of this instance.
+		/// </summary>
+		/// <returns>A string representing this instance</returns>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override string ToString()
+		{
+			return this.ToString("");
+		}
+		/// <summary>
+		/// Creates a string representation of this instance, using a specified string to prefix this instance.
+		/// </summary>
+		/// <param name="prefix">The prefix</param>
+		/// <returns>A string representing this instance, prefixed with the specified string</returns>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual string ToString(string prefix)
+		{
+			StringBuilder e = new StringBuilder();
+			e.Append(prefix);
+			e.Append(this.Text);
+			e.Append(Messages.GetString(142330));
+			e.Append(CollectionHelpers.NewLine);
+			foreach (TreeNode v in this.ChildList)
+			{
+				// Each nesting level adds the indent string once more to the prefix, so the dump
+				// shows depth by indentation.
+				e.Append(v.ToString(prefix + Messages.GetString(65152)));
+			}
+			// The closing line uses the same prefix as the opening line so each node's block is
+			// bracketed at its own indent.
+			e.Append(prefix);
+			e.Append(Messages.GetString(142338));
+			e.Append(CollectionHelpers.NewLine);
+			return e.ToString();
+		}
+		/// <summary>
+		/// Creates a copy of this instance.
+		/// </summary>
+		/// <returns>The copy</returns>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual object Clone()
+		{
+			return this.DeepClone();
+		}
+		/// <summary>
+		/// Creates a new TreeNode instance that is a clone of the given instance.
+		/// </summary>
+		/// <returns>The copy</returns>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual TreeNode DeepClone()
+		{
+			// The copy gets a fresh child list and no parent; item and extra sets are copied so
+			// edits to the clone never reach the original.
+			var ms = new TreeNode(CollectionHelpers.CreateList(), this.Depth, new ChangeSet((IEnumerable)this.ItemSet), null, new ChangeSet((IEnumerable)this.ExtraSet), this.Text, this.EnabledState);
+			foreach (TreeNode e in this.ChildList)
+			{
+				TreeNode v = e.DeepClone();
+				// Redundant with AddChild, which also sets Parent, but harmless since both assign
+				// the same node.
+				v.Parent = ms;
+				ms.AddChild(v);
+			}
+			return ms;
+		}
+	}
+}
