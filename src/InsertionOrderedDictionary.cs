@@ -6,6 +6,11 @@ using System.Collections;
 /// </summary>
 internal class InsertionOrderedDictionary
     : IDictionary {
+    public InsertionOrderedDictionary() {
+        entries = new Hashtable();
+        keyOrder = CollectionHelpers.CreateList();
+    }
+
     /// <summary>
     /// Goes to entries first, so a duplicate key rejected by IDictionary.Add never reaches keyOrder
     /// and each key appears there once.
@@ -66,14 +71,14 @@ internal class InsertionOrderedDictionary
     }
 
     public virtual ICollection Keys {
-        get { return CollectionHelpers.knbSxycxMRd(keyOrder); }
+        get { return CollectionHelpers.CopyList(keyOrder); }
     }
 
     public virtual ICollection Values {
         get {
             // A new list is filled on each call, so it reflects the dictionary only as of that
             // call.
-            IList values = CollectionHelpers.HNDSxwi7mWA(
+            IList values = CollectionHelpers.CreateList(
                 ((ICollection)keyOrder).Count);
             foreach (object key in keyOrder) {
                 values.Add(entries[key]);

@@ -11,6 +11,11 @@ internal class InsertionOrderedDictionaryEnumerator
 
     private readonly InsertionOrderedDictionary dictionary;
 
+    public InsertionOrderedDictionaryEnumerator(InsertionOrderedDictionary dictionary) {
+        this.dictionary = dictionary;
+        index = -1;
+    }
+
     public virtual object Current {
         get { return Entry; }
     }

@@ -12,6 +12,10 @@ internal class ReadOnlyDictionaryWrapper
     /// </summary>
     private readonly IDictionary dictionary;
 
+    public ReadOnlyDictionaryWrapper( IDictionary dictionary ) {
+        this.dictionary = dictionary;
+    }
+
     public override bool Contains( object key ) {
         return dictionary.Contains( key );
     }

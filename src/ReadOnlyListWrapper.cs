@@ -10,6 +10,10 @@ internal class ReadOnlyListWrapper
     /// </summary>
     private readonly IList list;
 
+    public ReadOnlyListWrapper( IList list ) {
+        this.list = list;
+    }
+
     public override bool Contains( object value ) {
         return list.Contains( value );
     }

@@ -22,6 +22,11 @@ namespace BooleanPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BooleanPacket(bool b, bool value) : this(b, Encode(value))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool ReadValue()
 		{
 			// Any nonzero byte reads as true, not only 1. An empty payload throws.

@@ -15,6 +15,11 @@ namespace ChannelPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ChannelPacket(bool b, ChannelKind kind, ChannelFlags flags, byte[] payload) : this(b, Encode(kind, flags, payload))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static byte[] Encode(ChannelKind kind, ChannelFlags flags, byte[] payload)
 		{
 			byte[] result = new byte[2 + payload.Length];

@@ -12,6 +12,11 @@ namespace Flags
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
+        internal BitFlags(int bits)
+        {
+            this.bits = bits;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void UnionWith(BitFlags b)
         {
             bits |= b.Value.ToInt32();

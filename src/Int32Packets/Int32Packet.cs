@@ -25,6 +25,11 @@ namespace Int32Packets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Int32Packet(bool b, long value) : this(b, EncodeInt32(value))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public long Value()
 		{

@@ -26,6 +26,11 @@ namespace IntegerPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public IntegerPacket(PacketType type, bool flag, int[] values) : this(type, flag, Encode(values))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int[] ToInts()
 		{
 			int[] array = new int[this.DgjGBZ47r1o.Length];

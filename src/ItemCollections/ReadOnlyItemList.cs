@@ -13,6 +13,11 @@ namespace ItemCollections
 
         #endregion Fields
 
+        public ReadOnlyItemList(Element[] items)
+        {
+            this.items = items;
+        }
+
         #region Properties (2)
 
         public Element this[int index]

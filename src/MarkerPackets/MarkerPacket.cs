@@ -6,5 +6,10 @@ namespace MarkerPackets
 		/// Set only at construction; nothing shown assigns it.
 		/// </summary>
 		internal readonly int MarkerCode;
+
+		public MarkerPacket(int markerCode)
+		{
+			this.MarkerCode = markerCode;
+		}
 	}
 }

@@ -23,6 +23,11 @@ namespace PairPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public PairPacket(bool b, int first, int second) : this(b, Encode(first, second))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public int First()
 		{

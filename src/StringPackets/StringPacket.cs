@@ -25,6 +25,11 @@ namespace StringPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public StringPacket(bool b, string value) : this(b, Encode(value))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string ReadString()
 		{
 			char[] array = new char[this.DgjGBZ47r1o.Length];

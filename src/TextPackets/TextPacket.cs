@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using TextCodecs;
 
 namespace TextPackets
 {
@@ -14,9 +15,14 @@ namespace TextPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public TextPacket(bool b, TextKind kind, string text) : this(b, Encode(kind, text))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static byte[] Encode(TextKind kind, string text)
 		{
-			byte[] array = TextCodec.l82SxbFjbeG(text);
+			byte[] array = TextCodec.EncodeStringToUtf8(text);
 			byte[] result = new byte[1 + array.Length];
 			result[0] = (byte)kind;
 			Array.Copy(array, 0, result, 1, array.Length);
@@ -41,7 +47,7 @@ namespace TextPackets
 			// An empty payload reaches this line with a length of -1 and throws.
 			byte[] array2 = new byte[array.Length - 1];
 			Array.Copy(array, 1, array2, 0, array2.Length);
-			return TextCodec.fy7SxdV3NZN(array2);
+			return TextCodec.DecodeUtf8(array2);
 		}
 	}
 }

@@ -28,6 +28,11 @@ namespace TimestampPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public TimestampPacket(bool b, DateTime value) : this(b, EncodeTimestamp(value))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DateTime GetTimestamp()
 		{
 			// The cast to uint reads all four bytes as unsigned, so a high top bit does not make

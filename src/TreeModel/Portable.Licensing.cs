@@ -46,6 +46,20 @@ namespace TreeModel {
         private bool isSticky;
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public CloneableTreeNode(IChangeSet items) {
+            this.items = new ChangeSet();
+            this.entries = CollectionHelpers.CreateList();
+            this.stringItems = new ChangeSet();
+            this.nodes = CollectionHelpers.CreateList();
+            this.pendingNodes = CollectionHelpers.CreateList();
+            this.filterNames = new ChangeSet();
+            this.tagNames = new ChangeSet();
+            this.labelNames = new ChangeSet();
+            this.childGroups = new ChangeSet();
+            this.SetItems(items);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool GetIsLocked() {
             
             return this.isLocked;
@@ -204,7 +218,7 @@ namespace TreeModel {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void SetEntries(System.Collections.IList value) {
             // The list is reset first, so passing null leaves the entries empty.
-            this.entries = CollectionHelpers.gjRSxLla5Kn();
+            this.entries = CollectionHelpers.CreateList();
             if ((value == null)) {
                 return;
             }
@@ -218,7 +232,7 @@ namespace TreeModel {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual System.Collections.IList GetEntries() {
             
-            System.Collections.IList result = CollectionHelpers.gjRSxLla5Kn();
+            System.Collections.IList result = CollectionHelpers.CreateList();
             // Each entry is cloned on the way out, so editing the returned list or its entries
             // never changes this node.
             foreach (IEntryCopy entry in this.entries) {
@@ -264,8 +278,8 @@ namespace TreeModel {
             this.selectedNode = ((source.selectedNode == null) ? null : ((ICloneableNode)(source.selectedNode.Clone())));
             // Nodes and pending nodes are copied through the same helper the getters use, so the
             // copy's lists are never the source's lists.
-            this.nodes = CollectionHelpers.knbSxycxMRd(source.nodes);
-            this.pendingNodes = CollectionHelpers.knbSxycxMRd(source.pendingNodes);
+            this.nodes = CollectionHelpers.CopyList(source.nodes);
+            this.pendingNodes = CollectionHelpers.CopyList(source.pendingNodes);
             this.filterNames = new ChangeSet(source.filterNames);
             this.labelNames = new ChangeSet(source.labelNames);
             this.tagNames = new ChangeSet(source.tagNames);
@@ -307,7 +321,7 @@ namespace TreeModel {
         public virtual void SetNodes(System.Collections.IList value) {
             // Null resets the nodes to an empty list instead of throwing.
             if ((value == null)) {
-                this.nodes = CollectionHelpers.gjRSxLla5Kn();
+                this.nodes = CollectionHelpers.CreateList();
                 return;
             }
             // Every element is checked before the field changes, so a wrong type throws and leaves
@@ -317,7 +331,7 @@ namespace TreeModel {
                     throw new System.InvalidCastException((Messages.Yd5SNgTMq6U(135194) + typeof(ChangeProvider).FullName));
                 }
             }
-            this.nodes = CollectionHelpers.knbSxycxMRd(value);
+            this.nodes = CollectionHelpers.CopyList(value);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -343,13 +357,13 @@ namespace TreeModel {
             
             // The list is copied, so the caller can add or remove items without changing this
             // node. The elements themselves are shared.
-            return CollectionHelpers.knbSxycxMRd(this.pendingNodes);
+            return CollectionHelpers.CopyList(this.pendingNodes);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual System.Collections.IList GetNodes() {
             
-            return CollectionHelpers.knbSxycxMRd(this.nodes);
+            return CollectionHelpers.CopyList(this.nodes);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -31,6 +31,17 @@ namespace Trees
 		/// </summary>
 		protected string Text;
 		protected bool EnabledState;
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public TreeNode(IList children, int depth, IChangeSet items, TreeNode parent, IChangeSet extras, string text, bool enabled)
+		{
+			this.ChildList = children;
+			this.Depth = depth;
+			this.ItemSet = items;
+			this.ParentNode = parent;
+			this.ExtraSet = extras;
+			this.Text = text;
+			this.EnabledState = enabled;
+		}
 		public virtual int Level
 		{
 			get { return Depth; }

@@ -2,16 +2,20 @@ namespace Triples
 {
     using System.Runtime.CompilerServices;
     using System.Text;
-    using hY3WuRbHPQo4WAPalDA;
-    using leipL9NzeImHfZfiP5r;
-    using nmLGrAcDgScWBXWWYN7;
-    using YkP0NhcVadEhCC2nLnD;
 
     internal partial class Triple
     {
         private FirstValue first;
         private SecondValue second;
         private ThirdValue third;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Triple(FirstValue first, SecondValue second, ThirdValue third)
+        {
+            this.first = first;
+            this.second = second;
+            this.third = third;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SecondValue Second() => 
             this.second;

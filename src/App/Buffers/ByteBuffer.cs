@@ -8,6 +8,12 @@ namespace App.Buffers
         private byte[] header;
         private byte[] body;
         private int count;
+        public ByteBuffer(byte[] header, byte[] body, int count)
+        {
+            this.header = header;
+            this.body = body;
+            this.count = count;
+        }
         public byte[] GetHeader() { return header; }
         public byte[] GetBody() { return body; }
         public int GetCount() { return count; }

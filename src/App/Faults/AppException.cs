@@ -1,4 +1,3 @@
-using AvxlZJfKmuY7frdTASv;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using HgyaYIQGtwLLu7LVmUy;
 
 namespace App.Features
 {
@@ -10,14 +9,14 @@ namespace App.Features
 		{
 			// Both constructors call this initializer, so any added constructor should call it as
 			// well.
-			F6Iy5CVFJ3kUvcncFXp.Initializer.lWsyGe4Dshy1v();
+			Initializer.lWsyGe4Dshy1v();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FeatureToggles(ToggleOptions b) : base(b)
 		{
 			// Runs only after the base constructor has received the options.
-			F6Iy5CVFJ3kUvcncFXp.Initializer.lWsyGe4Dshy1v();
+			Initializer.lWsyGe4Dshy1v();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

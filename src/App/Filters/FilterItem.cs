@@ -4,6 +4,7 @@ namespace App.Filters
     internal class FilterItem : FilterBase
     {
         private readonly NodeSummary rule;
+        public FilterItem(NodeSummary rule) { this.rule = rule; }
         public NodeSummary Rule { get { return rule; } }
         public override bool Equals(object obj)
         {

@@ -11,6 +11,7 @@ namespace App.Keys
         /// alone.
         /// </summary>
         public CacheKey(NodeSummary source, NodeSummary anchor):this(source,anchor,0){}
+        public CacheKey(NodeSummary source, NodeSummary anchor, int level){this.source=source;this.anchor=anchor;this.level=level;}
         public NodeSummary GetSource() { return source; }
         public NodeSummary Anchor { get { return anchor; } }
         public int Level { get { return level; } }

@@ -4,6 +4,7 @@ namespace App.Labels
     internal class LabelItem : FilterBase
     {
         private readonly NodeSummary label;
+        public LabelItem(NodeSummary label) { this.label = label; }
         public NodeSummary GetLabel() { return label; }
         public override bool Equals(object obj)
         {

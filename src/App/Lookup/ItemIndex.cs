@@ -14,6 +14,11 @@ namespace App.Lookup
         readonly IDictionary _licenses;
         readonly IList _sortedLicenseKeys;
 
+        public ItemIndex(IDictionary items, IList keys)
+        {
+            _licenses = items;
+            _sortedLicenseKeys = keys;
+        }
 
         [Obsolete("Use 'Count' property instead")]
         public int ItemCount

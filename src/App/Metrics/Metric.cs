@@ -6,6 +6,13 @@ namespace App.Metrics
         private int column;
         private long length;
         private long offset;
+        public Metric(int line, int column, long length, long offset)
+        {
+            this.line = line;
+            this.column = column;
+            this.length = length;
+            this.offset = offset;
+        }
         public int Column { get { return column; } }
         public int GetLine() { return line; }
         public long GetOffset() { return offset; }

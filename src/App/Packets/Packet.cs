@@ -7,6 +7,11 @@ namespace App.Packets
     {
         private byte[] header;
         private byte[] payload;
+        public Packet(byte[] header, byte[] payload)
+        {
+            this.header = header;
+            this.payload = payload;
+        }
         public byte[] GetPayload() { return payload; }
         public byte[] GetHeader() { return header; }
     }

@@ -12,6 +12,7 @@ namespace App.Spans
         /// Builds a span with a null metric.
         /// </summary>
         public SourceSpan(NodeSummary start,NodeSummary end,NodeSummary length):this(start,end,length,(Metric)null){}
+        public SourceSpan(NodeSummary start,NodeSummary end,NodeSummary length,Metric metric){this.start=start;this.end=end;this.length=length;this.metric=metric;}
         public NodeSummary GetStart() { return start; }
         public NodeSummary GetEnd() { return end; }
         public NodeSummary GetLength() { return length; }

@@ -8,6 +8,10 @@ namespace App.Streams
     internal class BufferCounter : ByteBuffer
     {
         private int position;
+        public BufferCounter(byte[] header, byte[] body, int count, int position) : base(header, body, count)
+        {
+            this.position = position;
+        }
         public int GetPosition() { return position; }
     }
 }

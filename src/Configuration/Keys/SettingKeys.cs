@@ -93,8 +93,8 @@ namespace Configuration.Keys
             Key31 = new KindCode(string.Concat(BaseKey, Messages.Get(53058)));
             // Key32 and Key33 reuse existing ResourceKeys values and do not carry the BaseKey
             // prefix. Reading them here requires ResourceKeys to be initialized first.
-            Key32 = ResourceKeys.StringKey36;
-            Key33 = ResourceKeys.StringKey42;
+            Key32 = ResourceKeys.ResourceKeys.StringKey36;
+            Key33 = ResourceKeys.ResourceKeys.StringKey42;
         }
     }
 }

@@ -1,0 +1,6 @@
+namespace App.Features
+{
+	internal class ToggleOptions
+	{
+	}
+}

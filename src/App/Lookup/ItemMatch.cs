@@ -1,0 +1,6 @@
+namespace App.Lookup
+{
+    internal class ItemMatch
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace App.Streams
+{
+    internal class CloseEventArgs
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ChangeFeed {
+    using System;
+
+    internal interface Checkpoint {
+        DateTime GetDate();
+    }
+}

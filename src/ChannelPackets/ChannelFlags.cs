@@ -1,0 +1,6 @@
+namespace ChannelPackets
+{
+	internal enum ChannelFlags : byte
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ChannelPackets
+{
+	internal enum ChannelKind : byte
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace DUxTqU9PIJkDnGuv7OP
+{
+    internal class SourceException : Exception
+    {
+        public SourceException()
+        {
+        }
+
+        public SourceException(string message) : base(message)
+        {
+        }
+
+        public SourceException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ItemCollections
+{
+    internal class Element
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Lazy.Values
+{
+    internal class HeldValue
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TextPackets
+{
+	internal enum TextKind : byte
+	{
+	}
+}

@@ -1,0 +1,4 @@
+namespace TreeModel {
+    internal class GroupEntry {
+    }
+}

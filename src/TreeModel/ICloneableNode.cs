@@ -1,0 +1,6 @@
+namespace TreeModel {
+    using System;
+
+    internal interface ICloneableNode : ICloneable {
+    }
+}

@@ -1,0 +1,4 @@
+namespace TreeModel {
+    internal interface IParentNode : ICloneableNode {
+    }
+}

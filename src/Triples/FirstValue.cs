@@ -1,0 +1,6 @@
+namespace Triples
+{
+    internal class FirstValue
+    {
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the classes that hold values.
+/// </summary>
+internal abstract class ValueObject
+{
+}
