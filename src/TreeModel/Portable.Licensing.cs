@@ -47,7 +47,6 @@ namespace TreeModel {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CloneableTreeNode(IChangeSet items) {
-            this.items = new ChangeSet();
             this.entries = CollectionHelpers.CreateList();
             this.stringItems = new ChangeSet();
             this.nodes = CollectionHelpers.CreateList();
