@@ -67,7 +67,7 @@ internal class InsertionOrderedDictionary
     }
 
     public virtual object SyncRoot {
-        get { return false; }
+        get { return this; }
     }
 
     public virtual ICollection Keys {

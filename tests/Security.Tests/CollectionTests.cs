@@ -24,6 +24,7 @@ namespace Security.Tests
             Assert.Equal(new object[] { 4, 3 }, dictionary.Values.Cast<object>());
             Assert.Throws<ArgumentException>(() => dictionary.Add("c", 5));
             Assert.Equal(new object[] { "b", "c" }, dictionary.Keys.Cast<object>());
+            Assert.Same(dictionary.SyncRoot, dictionary.SyncRoot);
 
             IDictionaryEnumerator enumerator = dictionary.GetEnumerator();
             Assert.Throws<InvalidOperationException>(() => enumerator.Key);

@@ -371,6 +371,13 @@ namespace App.Processing
                 }
             }
 
+            // With no references at all the issuer set is still empty here, and there is nothing
+            // to build.
+            if (issuers.IsEmpty())
+            {
+                throw new ProcessingException(Messages.Get(152806));
+            }
+
             BuildParams parameters = BuildParams.Create(options);
             ProcessingException error = null;
 
@@ -393,7 +400,6 @@ namespace App.Processing
                 }
             }
 
-            // With an empty issuer set, result stays null and Tag is called on it.
             if (error == null)
             {
                 return result.Tag();
@@ -485,13 +491,13 @@ namespace App.Processing
             }
 
             // If no bulletin was handled, the last exception is thrown; with no bulletins at all,
-            // lastError is null.
+            // or all of them skipped, there is none, and the source counts as not checked.
             if (handled)
             {
                 return;
             }
 
-            throw lastError;
+            throw lastError ?? new ProcessingException(Messages.Get(151318));
         }
     }
 }

@@ -177,7 +177,7 @@ namespace Collections.Immutable
                 if (((Node) list[i]).GetId() == element.GetId())
                 {
                     flag = true;
-                    list.RemoveAt(i);
+                    list.RemoveAt(i--);
                 }
             }
             // Null, not an unchanged copy, tells the caller that no node had the element's id.
