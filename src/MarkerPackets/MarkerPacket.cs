@@ -3,7 +3,7 @@ namespace MarkerPackets
 	internal class MarkerPacket : ExtendedPacketBase
 	{
 		/// <summary>
-		/// Set only at construction; nothing shown assigns it.
+		/// Set only at construction.
 		/// </summary>
 		internal readonly int MarkerCode;
 
