@@ -1,15 +1,17 @@
+using Org.BouncyCastle.Bcpg;
+
 /// <summary>
-/// Base of the raw packets that are built from a parsed input.
+/// Base of the raw packets that are read from a packet input stream.
 /// </summary>
 internal abstract class ExtendedPacketBase
 {
-	protected readonly Y1Df7egQvv1oYQRAfix.orxklKgfATsXqHeyOMb Input;
+	protected readonly BcpgInputStream Input;
 
 	protected ExtendedPacketBase()
 	{
 	}
 
-	protected ExtendedPacketBase(Y1Df7egQvv1oYQRAfix.orxklKgfATsXqHeyOMb input)
+	protected ExtendedPacketBase(BcpgInputStream input)
 	{
 		this.Input = input;
 	}

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using Org.BouncyCastle.Bcpg;
 
 namespace SignalPackets
 {
@@ -8,7 +9,7 @@ namespace SignalPackets
 	internal class SignalPacket : ExtendedPacketBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public SignalPacket(Y1Df7egQvv1oYQRAfix.orxklKgfATsXqHeyOMb b) : base(b)
+		public SignalPacket(BcpgInputStream input) : base(input)
 		{
 		}
 	}
