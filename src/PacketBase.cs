@@ -3,7 +3,7 @@
 /// </summary>
 internal abstract class PacketBase
 {
-	protected readonly byte[] DgjGBZ47r1o;
+	protected readonly byte[] data;
 
 	protected PacketBase()
 	{
@@ -11,11 +11,11 @@ internal abstract class PacketBase
 
 	protected PacketBase(PacketType type, bool critical, byte[] data)
 	{
-		this.DgjGBZ47r1o = data;
+		this.data = data;
 	}
 
-	public byte[] TCmGB8xMEbp()
+	public byte[] GetData()
 	{
-		return this.DgjGBZ47r1o;
+		return this.data;
 	}
 }

@@ -10,12 +10,12 @@ namespace ChannelPackets
 	internal class ChannelPacket : PacketBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ChannelPacket(bool b, byte[] e) : base(PacketType.Channel, b, e)
+		public ChannelPacket(bool critical, byte[] data) : base(PacketType.Channel, critical, data)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ChannelPacket(bool b, ChannelKind kind, ChannelFlags flags, byte[] payload) : this(b, Encode(kind, flags, payload))
+		public ChannelPacket(bool critical, ChannelKind kind, ChannelFlags flags, byte[] payload) : this(critical, Encode(kind, flags, payload))
 		{
 		}
 
@@ -33,19 +33,19 @@ namespace ChannelPackets
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual ChannelKind Kind()
 		{
-			return (ChannelKind)this.TCmGB8xMEbp()[0];
+			return (ChannelKind)this.GetData()[0];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual ChannelFlags Flags()
 		{
-			return (ChannelFlags)this.TCmGB8xMEbp()[1];
+			return (ChannelFlags)this.GetData()[1];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual byte[] GetPayload()
 		{
-			byte[] data = this.TCmGB8xMEbp();
+			byte[] data = this.GetData();
 			// A payload shorter than two bytes makes this length negative and throws; exactly two
 			// bytes gives an empty payload.
 			byte[] result = new byte[data.Length - 2];

@@ -5,10 +5,10 @@ namespace FlagPackets
 	internal class FlagPacket : PacketBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static byte[] Encode(bool b)
+		private static byte[] Encode(bool value)
 		{
 			byte[] result = new byte[1];
-			if (b)
+			if (value)
 			{
 				// True is stored as 1 and false as 0; the payload is always one byte.
 				result[0] = 1;
@@ -17,12 +17,12 @@ namespace FlagPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public FlagPacket(bool b, byte[] e) : base(PacketType.Flag, b, e)
+		public FlagPacket(bool critical, byte[] data) : base(PacketType.Flag, critical, data)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public FlagPacket(bool b, bool value) : this(b, Encode(value))
+		public FlagPacket(bool critical, bool value) : this(critical, Encode(value))
 		{
 		}
 
@@ -30,7 +30,7 @@ namespace FlagPackets
 		public bool ReadValue()
 		{
 			// Any nonzero byte reads as true, not only 1. An empty payload throws.
-			return !(this.DgjGBZ47r1o[0] == 0);
+			return !(this.data[0] == 0);
 		}
 	}
 }

@@ -21,26 +21,26 @@ namespace IntegerPackets
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public IntegerPacket(PacketType type, bool flag, byte[] data) : base(type, flag, data)
+		public IntegerPacket(PacketType type, bool critical, byte[] data) : base(type, critical, data)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public IntegerPacket(PacketType type, bool flag, int[] values) : this(type, flag, Encode(values))
+		public IntegerPacket(PacketType type, bool critical, int[] values) : this(type, critical, Encode(values))
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int[] ToInts()
 		{
-			int[] array = new int[this.DgjGBZ47r1o.Length];
-			for (int num = 0; num != array.Length; num++)
+			int[] result = new int[this.data.Length];
+			for (int i = 0; i != result.Length; i++)
 			{
 				// Masking with 255 reads each byte as unsigned, so a stored 0xFF comes back as
 				// 255, not -1.
-				array[num] = this.DgjGBZ47r1o[num] & 255;
+				result[i] = this.data[i] & 255;
 			}
-			return array;
+			return result;
 		}
 	}
 }

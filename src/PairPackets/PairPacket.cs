@@ -8,22 +8,22 @@ namespace PairPackets
 	internal class PairPacket : PacketBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static byte[] Encode(int b, int e)
+		private static byte[] Encode(int first, int second)
 		{
 			byte[] result = new byte[2];
 			// Only the low byte of each number is kept, so 256 is stored as 0.
-			result[0] = (byte)b;
-			result[1] = (byte)e;
+			result[0] = (byte)first;
+			result[1] = (byte)second;
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public PairPacket(bool b, byte[] e) : base(PacketType.Pair, b, e)
+		public PairPacket(bool critical, byte[] data) : base(PacketType.Pair, critical, data)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public PairPacket(bool b, int first, int second) : this(b, Encode(first, second))
+		public PairPacket(bool critical, int first, int second) : this(critical, Encode(first, second))
 		{
 		}
 
@@ -32,14 +32,14 @@ namespace PairPackets
 		public int First()
 		{
 			// Read as unsigned; a payload shorter than two bytes throws for Second.
-			return this.DgjGBZ47r1o[0] & 255;
+			return this.data[0] & 255;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public int Second()
 		{
-			return this.DgjGBZ47r1o[1] & 255;
+			return this.data[1] & 255;
 		}
 	}
 }

@@ -8,37 +8,37 @@ namespace StringPackets
 	internal class StringPacket : PacketBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static byte[] Encode(string b)
+		private static byte[] Encode(string value)
 		{
-			byte[] result = new byte[b.Length];
-			for (int num = 0; num != b.Length; num++)
+			byte[] result = new byte[value.Length];
+			for (int i = 0; i != value.Length; i++)
 			{
 				// Characters above 255 keep only their low byte and change value.
-				result[num] = (byte)b[num];
+				result[i] = (byte)value[i];
 			}
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public StringPacket(bool b, byte[] e) : base(PacketType.String, b, e)
+		public StringPacket(bool critical, byte[] data) : base(PacketType.String, critical, data)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public StringPacket(bool b, string value) : this(b, Encode(value))
+		public StringPacket(bool critical, string value) : this(critical, Encode(value))
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string ReadString()
 		{
-			char[] array = new char[this.DgjGBZ47r1o.Length];
-			for (int num = 0; num != array.Length; num++)
+			char[] chars = new char[this.data.Length];
+			for (int i = 0; i != chars.Length; i++)
 			{
 				// Each byte maps straight to the char of the same code, 0 to 255.
-				array[num] = (char)(this.DgjGBZ47r1o[num] & 255);
+				chars[i] = (char)(this.data[i] & 255);
 			}
-			return new string(array);
+			return new string(chars);
 		}
 	}
 }

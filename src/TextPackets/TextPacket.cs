@@ -10,44 +10,44 @@ namespace TextPackets
 	internal class TextPacket : PacketBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public TextPacket(bool b, byte[] e) : base(PacketType.Text, b, e)
+		public TextPacket(bool critical, byte[] data) : base(PacketType.Text, critical, data)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public TextPacket(bool b, TextKind kind, string text) : this(b, Encode(kind, text))
+		public TextPacket(bool critical, TextKind kind, string text) : this(critical, Encode(kind, text))
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static byte[] Encode(TextKind kind, string text)
 		{
-			byte[] array = TextCodec.EncodeStringToUtf8(text);
-			byte[] result = new byte[1 + array.Length];
+			byte[] textBytes = TextCodec.EncodeStringToUtf8(text);
+			byte[] result = new byte[1 + textBytes.Length];
 			result[0] = (byte)kind;
-			Array.Copy(array, 0, result, 1, array.Length);
+			Array.Copy(textBytes, 0, result, 1, textBytes.Length);
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual TextKind Kind()
 		{
-			return (TextKind)this.TCmGB8xMEbp()[0];
+			return (TextKind)this.GetData()[0];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string GetText()
 		{
-			byte[] array = this.TCmGB8xMEbp();
+			byte[] data = this.GetData();
 			// A lone kind byte means empty text and skips the decoder.
-			if (array.Length == 1)
+			if (data.Length == 1)
 			{
 				return string.Empty;
 			}
 			// An empty payload reaches this line with a length of -1 and throws.
-			byte[] array2 = new byte[array.Length - 1];
-			Array.Copy(array, 1, array2, 0, array2.Length);
-			return TextCodec.DecodeUtf8(array2);
+			byte[] textBytes = new byte[data.Length - 1];
+			Array.Copy(data, 1, textBytes, 0, textBytes.Length);
+			return TextCodec.DecodeUtf8(textBytes);
 		}
 	}
 }

@@ -7,12 +7,12 @@ namespace TimestampPackets
 	/// </summary>
 	internal static class TimeConverter
 	{
-		public static long lmBSDJ7di8C(DateTime time)
+		public static long DateTimeToUnixMs(DateTime time)
 		{
 			return new DateTimeOffset(time.ToUniversalTime()).ToUnixTimeMilliseconds();
 		}
 
-		public static DateTime drQSDMsXf9n(long ms)
+		public static DateTime UnixMsToDateTime(long ms)
 		{
 			return DateTimeOffset.FromUnixTimeMilliseconds(ms).UtcDateTime;
 		}

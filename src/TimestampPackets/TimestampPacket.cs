@@ -9,26 +9,26 @@ namespace TimestampPackets
 	internal class TimestampPacket : PacketBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected static byte[] EncodeTimestamp(DateTime b)
+		protected static byte[] EncodeTimestamp(DateTime value)
 		{
 			// Milliseconds are divided down to seconds, so sub-second parts are lost; 1500 ms is
 			// stored as 1 s.
-			long num = TimeConverter.lmBSDJ7di8C(b) / 1000L;
+			long seconds = TimeConverter.DateTimeToUnixMs(value) / 1000L;
 			byte[] result = new byte[4];
-			result[0] = (byte)(num >> 24);
-			result[1] = (byte)(num >> 16);
-			result[2] = (byte)(num >> 8);
-			result[3] = (byte)num;
+			result[0] = (byte)(seconds >> 24);
+			result[1] = (byte)(seconds >> 16);
+			result[2] = (byte)(seconds >> 8);
+			result[3] = (byte)seconds;
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public TimestampPacket(bool b, byte[] e) : base(PacketType.Timestamp, b, e)
+		public TimestampPacket(bool critical, byte[] data) : base(PacketType.Timestamp, critical, data)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public TimestampPacket(bool b, DateTime value) : this(b, EncodeTimestamp(value))
+		public TimestampPacket(bool critical, DateTime value) : this(critical, EncodeTimestamp(value))
 		{
 		}
 
@@ -37,8 +37,8 @@ namespace TimestampPackets
 		{
 			// The cast to uint reads all four bytes as unsigned, so a high top bit does not make
 			// the seconds negative.
-			long num = (uint)(this.DgjGBZ47r1o[0] << 24 | this.DgjGBZ47r1o[1] << 16 | this.DgjGBZ47r1o[2] << 8 | this.DgjGBZ47r1o[3]);
-			return TimeConverter.drQSDMsXf9n(num * 1000L);
+			long seconds = (uint)(this.data[0] << 24 | this.data[1] << 16 | this.data[2] << 8 | this.data[3]);
+			return TimeConverter.UnixMsToDateTime(seconds * 1000L);
 		}
 	}
 }
