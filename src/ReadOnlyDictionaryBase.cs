@@ -41,7 +41,7 @@ internal abstract class ReadOnlyDictionaryBase
     protected abstract object LookupValue( object p0 );
 
     protected ReadOnlyDictionaryBase() {
-        Initializer.lWsyGe4Dshy1v();
+        Initializer.Initialize();
     }
 
     /// <summary>

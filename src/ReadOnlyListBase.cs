@@ -35,7 +35,7 @@ internal abstract class ReadOnlyListBase
     protected abstract object GetItemAt( int p0 );
 
     protected ReadOnlyListBase() {
-        Initializer.lWsyGe4Dshy1v();
+        Initializer.Initialize();
     }
 
     /// <summary>

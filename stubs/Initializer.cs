@@ -9,8 +9,4 @@ internal static class Initializer
     public static void Initialize()
     {
     }
-
-    public static void lWsyGe4Dshy1v()
-    {
-    }
 }

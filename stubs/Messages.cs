@@ -16,17 +16,12 @@ internal static class Messages
     {
         return Get(id);
     }
-
-    public static string iINqsEy6KXU(int id)
-    {
-        return Get(id);
-    }
 }
 
 // Stand-in for the hidden resource strings, by the same rule as Messages.
 internal static class ResourceStrings
 {
-    public static string GTiAe0MmxpQ(int id)
+    public static string Get(int id)
     {
         return Messages.Get(id);
     }

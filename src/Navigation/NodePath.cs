@@ -49,7 +49,7 @@ namespace Navigation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public IList Evaluate(KindCode b)
 		{
-			IList results = CollectionHelpers.gjRSxLla5Kn();
+			IList results = CollectionHelpers.CreateList();
 			this.Collect(b, results);
 			return results;
 		}
@@ -90,7 +90,7 @@ namespace Navigation
 		static NodePath()
 		{
 			// Runs before any field is assigned, so it must stay first in this constructor.
-			Initializer.lWsyGe4Dshy1v();
+			Initializer.Initialize();
 			Self = RoleTags.k4v72ypHnn;
 			Child = RoleTags.UPO78i8WWK;
 			Descendant = RoleTags.N6S7kKPHV4;

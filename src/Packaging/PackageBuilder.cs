@@ -19,7 +19,7 @@ namespace Packaging
 			// never meets a missing piece.
 			if ((data == null))
 			{
-				throw new System.ArgumentException(HLwjoD0zwQZZ7bh6tx1.Messages.Yd5SNgTMq6U(129030), HLwjoD0zwQZZ7bh6tx1.Messages.Yd5SNgTMq6U(129084));
+				throw new System.ArgumentException(Messages.Yd5SNgTMq6U(129030), Messages.Yd5SNgTMq6U(129084));
 			}
 			entries.Add(new PackageEntry(id, data));
 		}

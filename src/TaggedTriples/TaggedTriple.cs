@@ -25,12 +25,12 @@ namespace TaggedTriples
         public override string ToString()
         {
             StringBuilder builder = new StringBuilder();
-            builder.Append(Messages.iINqsEy6KXU(0x21738));
-            builder.Append(Messages.iINqsEy6KXU(0x21782)).Append(this.Tag()).Append('\n');
+            builder.Append(Messages.Get(0x21738));
+            builder.Append(Messages.Get(0x21782)).Append(this.Tag()).Append('\n');
             // Writes a value derived from the first value through two calls, not the first value
             // itself.
-            builder.Append(Messages.iINqsEy6KXU(0x216a6)).Append(base.First().UWVqqvZgE0J().OxLNXOw1rDE().ToString()).Append('\n');
-            builder.Append(Messages.iINqsEy6KXU(0x216ec)).Append(base.Third()).Append(Messages.iINqsEy6KXU(0x2171c));
+            builder.Append(Messages.Get(0x216a6)).Append(base.First().UWVqqvZgE0J().OxLNXOw1rDE().ToString()).Append('\n');
+            builder.Append(Messages.Get(0x216ec)).Append(base.Third()).Append(Messages.Get(0x2171c));
             return builder.ToString();
         }
 

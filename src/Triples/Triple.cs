@@ -42,11 +42,11 @@ namespace Triples
             // The first append is a fixed header, then one labelled line per value, each ended
             // with '\n' rather than the platform line ending.
             StringBuilder builder = new StringBuilder();
-            builder.Append(Messages.iINqsEy6KXU(0x21662));
-            builder.Append(Messages.iINqsEy6KXU(0x216a6)).Append(this.First()).Append('\n');
-            builder.Append(Messages.iINqsEy6KXU(0x216ca)).Append(this.Second()).Append('\n');
+            builder.Append(Messages.Get(0x21662));
+            builder.Append(Messages.Get(0x216a6)).Append(this.First()).Append('\n');
+            builder.Append(Messages.Get(0x216ca)).Append(this.Second()).Append('\n');
             // The last line ends with a fixed closing text instead of '\n'.
-            builder.Append(Messages.iINqsEy6KXU(0x216ec)).Append(this.Third()).Append(Messages.iINqsEy6KXU(0x2171c));
+            builder.Append(Messages.Get(0x216ec)).Append(this.Third()).Append(Messages.Get(0x2171c));
             return builder.ToString();
         }
 

@@ -75,7 +75,7 @@ namespace ValueNodes
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static ValueNode()
 		{
-			Initializer.lWsyGe4Dshy1v();
+			Initializer.Initialize();
 			// These fields take the same tag sources, in the same order, as NodePath's six fields,
 			// so the two sets pair up one to one.
 			Root = RoleTags.k4v72ypHnn;

@@ -9,14 +9,14 @@ namespace App.Features
 		{
 			// Both constructors call this initializer, so any added constructor should call it as
 			// well.
-			Initializer.lWsyGe4Dshy1v();
+			Initializer.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FeatureToggles(ToggleOptions b) : base(b)
 		{
 			// Runs only after the base constructor has received the options.
-			Initializer.lWsyGe4Dshy1v();
+			Initializer.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -30,7 +30,7 @@ namespace App.Streams
         /// </summary>
         public string Label
         {
-            get { return ResourceStrings.GTiAe0MmxpQ(106104); }
+            get { return ResourceStrings.Get(106104); }
         }
 
         /// <summary>
@@ -67,17 +67,17 @@ namespace App.Streams
             // first. Neither Reset nor anything else shown clears it again.
             if (!initialised)
             {
-                throw new System.InvalidOperationException(ResourceStrings.GTiAe0MmxpQ(106116));
+                throw new System.InvalidOperationException(ResourceStrings.Get(106116));
             }
             // Both checks require one byte from the offset. For example, inOff 4 needs
             // input.Length of at least 5. Offsets are not checked for being negative.
             if (inOff + 1 > input.Length)
             {
-                throw new CopyException(ResourceStrings.GTiAe0MmxpQ(101830));
+                throw new CopyException(ResourceStrings.Get(101830));
             }
             if (outOff + 1 > output.Length)
             {
-                throw new CopyException(ResourceStrings.GTiAe0MmxpQ(99818));
+                throw new CopyException(ResourceStrings.Get(99818));
             }
             // The loop runs once, matching the block size of 1 reported by Priority.
             for (int i = 0; i < 1; i++)
