@@ -5,7 +5,7 @@ namespace Errors
   /// <summary>
   /// Signals compression failures. Each constructor only forwards its arguments to SourceException.
   /// </summary>
-  internal class ZlibException : DUxTqU9PIJkDnGuv7OP.SourceException
+  internal class ZlibException : SourceException
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ZlibException()

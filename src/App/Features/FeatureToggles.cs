@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace App.Features
 {
-	internal class FeatureToggles : drvJFpSNG7UGoFSf5PQ.RbmlaCSPmuAAv31Eist
+	internal class FeatureToggles : FeatureTogglesBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FeatureToggles()
@@ -13,7 +13,7 @@ namespace App.Features
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public FeatureToggles(ToggleOptions b) : base(b)
+		public FeatureToggles(ToggleOptions options) : base(options)
 		{
 			// Runs only after the base constructor has received the options.
 			Initializer.Initialize();

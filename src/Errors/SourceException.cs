@@ -1,6 +1,6 @@
 using System;
 
-namespace DUxTqU9PIJkDnGuv7OP
+namespace Errors
 {
     internal class SourceException : Exception
     {
