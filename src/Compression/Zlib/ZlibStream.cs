@@ -17,11 +17,11 @@ namespace Compression.Zlib
     public int AvailableOut;
     public long TotalOut;
     public string Message;
-    internal qvFDQs6mDkFO9am5H2k.DeflateState DeflateEngine;
-    internal MhkCZ66BHPAoofG3CRx.InflateState InflateEngine;
+    internal DeflateState DeflateEngine;
+    internal InflateState InflateEngine;
     internal int Mode;
     public long RunningChecksum;
-    internal Xjmn1H6FMfWZcnUTGE7.IChecksum Checksum;
+    internal Checksums.IChecksum Checksum;
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int Initialize()
     {
@@ -44,10 +44,10 @@ namespace Compression.Zlib
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int InitializeCore(int windowBits, bool raw)
     {
-      this.InflateEngine = new MhkCZ66BHPAoofG3CRx.InflateState();
+      this.InflateEngine = new InflateState();
       // Raw mode is passed by negating the window bits, the zlib convention, so callers always
       // give a positive value.
-      return this.InflateEngine.MnbAhYreY7n(this, raw ? -windowBits : windowBits);
+      return this.InflateEngine.Initialize(this, raw ? -windowBits : windowBits);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int Decompress(int flush)
@@ -55,7 +55,7 @@ namespace Compression.Zlib
       // Returns -2 when no engine exists, either before InitializeCore or after EndInflate.
       if (this.InflateEngine == null)
         return -2;
-      return this.InflateEngine.GOZAhT8xrya(this, flush);
+      return this.InflateEngine.Inflate(this, flush);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int EndInflate()
@@ -63,7 +63,7 @@ namespace Compression.Zlib
       if (this.InflateEngine == null)
         return -2;
       // The result is read before the engine is dropped, so later calls return -2.
-      int result = this.InflateEngine.ysGAhiYCALd(this);
+      int result = this.InflateEngine.End(this);
       this.InflateEngine = null;
       return result;
     }
@@ -72,14 +72,14 @@ namespace Compression.Zlib
     {
       if (this.InflateEngine == null)
         return -2;
-      return this.InflateEngine.lHRAhyAXmCb(this);
+      return this.InflateEngine.Sync(this);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int SetInflateDictionary(byte[] dictionary, int length)
     {
       if (this.InflateEngine == null)
         return -2;
-      return this.InflateEngine.SPHAhZTZgY8(this, dictionary, length);
+      return this.InflateEngine.SetDictionary(this, dictionary, length);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int InitializeDeflate(int level)
@@ -100,22 +100,22 @@ namespace Compression.Zlib
     public int InitializeDeflateCore(int level, int windowBits, bool raw)
     {
       // Any existing deflate engine is replaced without being finished.
-      this.DeflateEngine = new qvFDQs6mDkFO9am5H2k.DeflateState();
-      return this.DeflateEngine.cDYApzLjjPJ(this, level, raw ? -windowBits : windowBits);
+      this.DeflateEngine = new DeflateState();
+      return this.DeflateEngine.Initialize(this, level, raw ? -windowBits : windowBits);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int Compress(int flush)
     {
       if (this.DeflateEngine == null)
         return -2;
-      return this.DeflateEngine.SotAMJuAhIl(this, flush);
+      return this.DeflateEngine.Deflate(this, flush);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int FinishDeflate()
     {
       if (this.DeflateEngine == null)
         return -2;
-      int result = this.DeflateEngine.d6iAM8Lmi5G();
+      int result = this.DeflateEngine.End();
       this.DeflateEngine = null;
       return result;
     }
@@ -124,14 +124,14 @@ namespace Compression.Zlib
     {
       if (this.DeflateEngine == null)
         return -2;
-      return this.DeflateEngine.OYLAMfdtgQN(this, level, strategy);
+      return this.DeflateEngine.SetParams(this, level, strategy);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int SetDeflateDictionary(byte[] dictionary, int length)
     {
       if (this.DeflateEngine == null)
         return -2;
-      return this.DeflateEngine.DUmAMtXbInG(this, dictionary, length);
+      return this.DeflateEngine.SetDictionary(this, dictionary, length);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal void FlushPending()
@@ -139,22 +139,22 @@ namespace Compression.Zlib
       // Needs a live DeflateEngine, because there is no null check here. Copies at most
       // AvailableOut bytes. For example, with 100 pending and 60 free, it copies 60 and leaves 40
       // at offset 60.
-      int length = this.DeflateEngine.f3bAMHaEBS2;
+      int length = this.DeflateEngine.Pending;
       if (length > this.AvailableOut)
         length = this.AvailableOut;
       if (length == 0)
         return;
-      Array.Copy(this.DeflateEngine.aOqAMhK1nIC, this.DeflateEngine.S8jAM2ysF9H, this.OutputBuffer, this.NextOut, length);
+      Array.Copy(this.DeflateEngine.PendingBuffer, this.DeflateEngine.PendingOut, this.OutputBuffer, this.NextOut, length);
       this.NextOut += length;
-      this.DeflateEngine.S8jAM2ysF9H += length;
-      this.TotalOut += (long) length;
+      this.DeflateEngine.PendingOut += length;
+      this.TotalOut += length;
       this.AvailableOut -= length;
-      this.DeflateEngine.f3bAMHaEBS2 -= length;
+      this.DeflateEngine.Pending -= length;
       // The read offset goes back to 0 only when nothing is left, so a partial flush resumes where
       // it stopped.
-      if (this.DeflateEngine.f3bAMHaEBS2 != 0)
+      if (this.DeflateEngine.Pending != 0)
         return;
-      this.DeflateEngine.S8jAM2ysF9H = 0;
+      this.DeflateEngine.PendingOut = 0;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal int ReadBlock(byte[] buffer, int start, int size)
@@ -166,13 +166,13 @@ namespace Compression.Zlib
       if (length == 0)
         return 0;
       this.AvailableIn -= length;
-      // The checksum covers these bytes only when uwXAMkKL4uc is 0. It must run before NextIn
+      // The checksum covers these bytes only when NoHeader is 0. It must run before NextIn
       // advances.
-      if (this.DeflateEngine.uwXAMkKL4uc == 0)
-        this.RunningChecksum = this.Checksum.fFaApIVMsiO(this.RunningChecksum, this.InputBuffer, this.NextIn, length);
+      if (this.DeflateEngine.NoHeader == 0)
+        this.RunningChecksum = this.Checksum.Update(this.RunningChecksum, this.InputBuffer, this.NextIn, length);
       Array.Copy(this.InputBuffer, this.NextIn, buffer, start, length);
       this.NextIn += length;
-      this.TotalIn += (long) length;
+      this.TotalIn += length;
       return length;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
