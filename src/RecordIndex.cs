@@ -108,15 +108,9 @@ internal partial class RecordIndex
     }
 
     public byte[] ToBytes() {
-        MemoryStream 
-b
-;
-        b = new MemoryStream();
-        WriteTo
-(b);
-        return 
-b.ToArray()
-;
+        MemoryStream stream = new MemoryStream();
+        WriteTo(stream);
+        return stream.ToArray();
     }
 
     public void WriteTo(Stream stream) {

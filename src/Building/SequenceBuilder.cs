@@ -7,39 +7,39 @@ namespace Building
 		private readonly ExpressionBuilder steps;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void AddNode(KindCode b)
+		public void AddNode(KindCode kind)
 		{
 			// Each call appends one composite, so steps keep the order the Add methods were called
 			// in.
-			this.steps.HEjnBT6ds5(new EntryHandle[1]
+			this.steps.Add(new EntryHandle[1]
 			{
-				new CompositeExpression(b)
+				new CompositeExpression(kind)
 			});
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void AddIndexed(KindCode b, int e)
+		public void AddIndexed(KindCode kind, int index)
 		{
 			// Stores the kind with its index as a two-entry composite, kind first.
-			this.steps.HEjnBT6ds5(new EntryHandle[1]
+			this.steps.Add(new EntryHandle[1]
 			{
 				new CompositeExpression(new EntryHandle[2]
 				{
-					b,
-					new IndexExpression(e)
+					kind,
+					new IndexExpression(index)
 				})
 			});
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void AddPair(KindCode b, EntryHandle e)
+		public void AddPair(KindCode kind, EntryHandle entry)
 		{
-			this.steps.HEjnBT6ds5(new EntryHandle[1]
+			this.steps.Add(new EntryHandle[1]
 			{
 				new CompositeExpression(new EntryHandle[2]
 				{
-					b,
-					e
+					kind,
+					entry
 				})
 			});
 		}

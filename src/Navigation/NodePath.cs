@@ -23,46 +23,46 @@ namespace Navigation
 		private BlobReader source;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static NodePath FromObject(object b)
+		public static NodePath FromObject(object value)
 		{
-			if (b == null)
+			if (value == null)
 			{
 				return null;
 			}
-			if (b is NodePath)
+			if (value is NodePath)
 			{
-				return (NodePath)b;
+				return (NodePath)value;
 			}
-			if (b is BlobReader)
+			if (value is BlobReader)
 			{
-				return new NodePath((BlobReader)b);
+				return new NodePath((BlobReader)value);
 			}
-			if (!(b is AxisStep))
+			if (!(value is AxisStep))
 			{
-				throw new ArgumentException(Messages.Yd5SNgTMq6U(5492) + b.GetType().Name, Messages.Yd5SNgTMq6U(2336));
+				throw new ArgumentException(Messages.Yd5SNgTMq6U(5492) + value.GetType().Name, Messages.Yd5SNgTMq6U(2336));
 			}
 			// Only the first element of the step's predicate is used, and it must be a BlobReader
 			// or the cast throws.
-			return new NodePath((BlobReader)((AxisStep)b).Predicate()[0]);
+			return new NodePath((BlobReader)((AxisStep)value).Predicate()[0]);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public IList Evaluate(KindCode b)
+		public IList Evaluate(KindCode kind)
 		{
 			IList results = CollectionHelpers.CreateList();
-			this.Collect(b, results);
+			this.Collect(kind, results);
 			return results;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Collect(KindCode b, IList e)
+		private void Collect(KindCode kind, IList results)
 		{
 			// A null kind means no filter, so every child of the source is added.
-			if (b == null)
+			if (kind == null)
 			{
 				foreach (object item in source)
 				{
-					e.Add(ValueNode.Wrap(item));
+					results.Add(ValueNode.Wrap(item));
 				}
 			}
 			else
@@ -72,9 +72,9 @@ namespace Navigation
 					ValueNode node = ValueNode.Wrap(item);
 					// Kind goes first in Equals, so children whose own kind is null still compare
 					// without throwing.
-					if (b.Equals(node.Value()))
+					if (kind.Equals(node.Value()))
 					{
-						e.Add(node);
+						results.Add(node);
 					}
 				}
 			}

@@ -92,7 +92,7 @@ namespace PageRendering
         public InstructionEmitter()
         {
             // This runs on every construction, before any emit call can be made.
-            Bootstrap.wnQtmYvT0031t();
+            Bootstrap.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

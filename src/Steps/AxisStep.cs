@@ -10,21 +10,21 @@ namespace Steps
 		private readonly Predicate predicate;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static AxisStep FromObject(object b)
+		public static AxisStep FromObject(object value)
 		{
-			if (b == null)
+			if (value == null)
 			{
 				return null;
 			}
-			if (b is AxisStep)
+			if (value is AxisStep)
 			{
-				return (AxisStep)b;
+				return (AxisStep)value;
 			}
-			if (!(b is BlobReader))
+			if (!(value is BlobReader))
 			{
-				throw new ArgumentException(Messages.Yd5SNgTMq6U(5492) + b.GetType().Name, Messages.Yd5SNgTMq6U(2336));
+				throw new ArgumentException(Messages.Yd5SNgTMq6U(5492) + value.GetType().Name, Messages.Yd5SNgTMq6U(2336));
 			}
-			return new AxisStep((BlobReader)b);
+			return new AxisStep((BlobReader)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,7 +37,7 @@ namespace Steps
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public EntryHandle[] GetOperands()
 		{
-			return this.predicate.f8hRG7ukZ5J();
+			return this.predicate.GetOperands();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -52,12 +52,12 @@ namespace Steps
 		{
 			// The composite holds exactly two entries, axis first and predicate second. Keep that
 			// order, since consumers read entries by position.
-			EntryHandle[] b = new EntryHandle[2]
+			EntryHandle[] entries = new EntryHandle[2]
 			{
 				this.axis,
 				this.predicate
 			};
-			return new CompositeExpression(b);
+			return new CompositeExpression(entries);
 		}
 	}
 }

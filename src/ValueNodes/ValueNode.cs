@@ -22,19 +22,19 @@ namespace ValueNodes
 		private ChildSequence operand;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static ValueNode Wrap(object b)
+		public static ValueNode Wrap(object value)
 		{
-			if (b == null)
+			if (value == null)
 			{
 				return null;
 			}
-			if (b is ValueNode)
+			if (value is ValueNode)
 			{
-				return (ValueNode)b;
+				return (ValueNode)value;
 			}
-			if (b is BlobReader)
+			if (value is BlobReader)
 			{
-				return new ValueNode((BlobReader)b);
+				return new ValueNode((BlobReader)value);
 			}
 			throw new ArgumentException(Messages.Yd5SNgTMq6U(53096));
 		}
@@ -56,7 +56,7 @@ namespace ValueNodes
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override ChildSequence ToComposite()
 		{
-			ExpressionBuilder val = new ExpressionBuilder(new EntryHandle[]
+			ExpressionBuilder builder = new ExpressionBuilder(new EntryHandle[]
 			{
 				this.value
 			});
@@ -64,12 +64,12 @@ namespace ValueNodes
 			// length is one or two.
 			if (this.operand != null)
 			{
-				val.HEjnBT6ds5(new EntryHandle[]
+				builder.Add(new EntryHandle[]
 				{
 					this.operand
 				});
 			}
-			return new CompositeExpression(val);
+			return new CompositeExpression(builder);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

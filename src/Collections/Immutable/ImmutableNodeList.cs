@@ -117,8 +117,8 @@ namespace Collections.Immutable
         public static ImmutableNodeList UpsertElement(ImmutableNodeList source, Node element)
         {
             IList list = ListFactory.Copy(source.items);
-            var flag = false;
-            var flag2 = false;
+            var replaced = false;
+            var hasRoot = false;
             // The bound is inclusive, so the pass at i == list.Count runs once after every node
             // has been checked and decides how an element with no matching id is added.
             for (var i = 0; i <= list.Count; i++)
@@ -127,7 +127,7 @@ namespace Collections.Immutable
                 {
                     // A node with the same id was already replaced in place, so nothing is added,
                     // even when the element is a root.
-                    if (flag)
+                    if (replaced)
                     {
                         break;
                     }
@@ -139,7 +139,7 @@ namespace Collections.Immutable
                     }
                     // A root element with a new id goes to the front only if the list holds no
                     // root yet, so at most one leading root is added this way.
-                    if (!flag2)
+                    if (!hasRoot)
                     {
                         list.Insert(0, element);
                         break;
@@ -154,13 +154,13 @@ namespace Collections.Immutable
                     if (node.GetId() == element.GetId())
                     {
                         list[i] = element;
-                        flag = true;
+                        replaced = true;
                     }
                     if (node.IsRoot())
                     {
                         // This is set even for the node just replaced, so a root replacing a root
                         // with the same id still takes the earlier break.
-                        flag2 = true;
+                        hasRoot = true;
                     }
                 }
             }
@@ -171,17 +171,17 @@ namespace Collections.Immutable
         public static ImmutableNodeList RemoveById(ImmutableNodeList source, Node element)
         {
             var list = ListFactory.Copy(source.items);
-            var flag = false;
+            var removed = false;
             for (var i = 0; i < list.Count; i++)
             {
                 if (((Node) list[i]).GetId() == element.GetId())
                 {
-                    flag = true;
+                    removed = true;
                     list.RemoveAt(i--);
                 }
             }
             // Null, not an unchanged copy, tells the caller that no node had the element's id.
-            if (!flag)
+            if (!removed)
             {
                 return null;
             }
