@@ -12,44 +12,44 @@ namespace Checksums
 				// A null buffer yields 1, the starting Adler value, whatever adler was.
 				return 1L;
 			}
-			long num = adler & 65535L;
-			long num2 = adler >> 16 & 65535L;
+			long low = adler & 65535L;
+			long high = adler >> 16 & 65535L;
 			while (length > 0)
 			{
-				int num3;
+				int blockLength;
 				// At most 5552 bytes per block keeps both sums under 2^32 before reduction.
 				if (length < 5552)
 				{
-					num3 = length;
+					blockLength = length;
 				}
 				else
 				{
-					num3 = 5552;
+					blockLength = 5552;
 				}
-				length -= num3;
-				while (num3 >= 16)
+				length -= blockLength;
+				while (blockLength >= 16)
 				{
 					for (int k = 0; k < 16; k++)
 					{
-						num += (long)(buffer[offset++] & 255);
-						num2 += num;
+						low += buffer[offset++] & 255;
+						high += low;
 					}
-					num3 -= 16;
+					blockLength -= 16;
 				}
-				if (num3 != 0)
+				if (blockLength != 0)
 				{
 					do
 					{
-						num += (long)(buffer[offset++] & 255);
-						num2 += num;
+						low += buffer[offset++] & 255;
+						high += low;
 					}
-					while (--num3 != 0);
+					while (--blockLength != 0);
 				}
 				// 65521 is the largest prime below 65536.
-				num %= 65521L;
-				num2 %= 65521L;
+				low %= 65521L;
+				high %= 65521L;
 			}
-			return num2 << 16 | num;
+			return high << 16 | low;
 		}
 	}
 }

@@ -10,11 +10,11 @@ namespace Errors
 
         /// <summary>Constructeur de LegacyException, qui déclare une nouvelle instance.</summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public LegacyException(string b) : base(b) => Initializer.Initialize();
+        public LegacyException(string message) : base(message) => Initializer.Initialize();
 
         /// <summary>Constructeur de LegacyException, qui déclare une nouvelle instance.</summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public LegacyException(string b, System.Exception e) : base(b, e) => Initializer.Initialize();
+        public LegacyException(string message, System.Exception innerException) : base(message, innerException) => Initializer.Initialize();
 
         /// <summary>
         /// Always returns true and reads no state, so callers branching on it always take the

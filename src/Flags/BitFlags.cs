@@ -17,9 +17,9 @@ namespace Flags
             this.bits = bits;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void UnionWith(BitFlags b)
+        internal void UnionWith(BitFlags other)
         {
-            bits |= b.Value.ToInt32();
+            bits |= other.Value.ToInt32();
         }
         internal bool IsDefault
         {
@@ -27,20 +27,20 @@ namespace Flags
             get { return bits == Default.bits; }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal BitFlags Intersect(BitFlags b)
+        internal BitFlags Intersect(BitFlags other)
         {
-            var e = new BitFlags();
+            var result = new BitFlags();
             // Starts from empty and merges the common bits, so the result is a new object and
             // neither operand changes.
-            e.UnionWith(new BitFlags(bits & b.Value.ToInt32()));
-            return e;
+            result.UnionWith(new BitFlags(bits & other.Value.ToInt32()));
+            return result;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool HasExtraBits(BitFlags b)
+        internal bool HasExtraBits(BitFlags other)
         {
-            // Nonzero exactly when b has a bit that this set lacks; for bits 0b0011 and b 0b0101,
-            // (0b0111 ^ 0b0011) is 0b0100.
-            return ((bits | b.Value.ToInt32()) ^ bits) != 0;
+            // Nonzero exactly when other has a bit that this set lacks; for bits 0b0011 and other
+            // 0b0101, (0b0111 ^ 0b0011) is 0b0100.
+            return ((bits | other.Value.ToInt32()) ^ bits) != 0;
         }
         public FlagValue Value
         {

@@ -104,25 +104,25 @@ namespace Trees
 		/// <summary>
 		/// Adds a child node to this node.
 		/// </summary>
-		/// <param name="b">The child node</param>
+		/// <param name="child">The child node</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void AddChild(TreeNode b)
+		public virtual void AddChild(TreeNode child)
 		{
 			// The parent link is set before insertion; the child is not removed from any previous
 			// parent's list, so adding a node twice or to two parents leaves it listed in both.
-			b.Parent = this;
-			this.ChildList.Add(b);
+			child.Parent = this;
+			this.ChildList.Add(child);
 		}
 		/// <summary>
 		/// Removes a child node.
 		/// </summary>
-		/// <param name="b">The child node to remove</param>
+		/// <param name="child">The child node to remove</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void RemoveChild(TreeNode b)
+		public virtual void RemoveChild(TreeNode child)
 		{
 			// Only unlinks from this list; the removed node keeps its Parent reference. Removing a
 			// node that is not a child does nothing.
-			this.ChildList.Remove(b);
+			this.ChildList.Remove(child);
 		}
 		/// <summary>
 		/// Creates a string representation of this instance.
@@ -141,23 +141,23 @@ namespace Trees
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string ToString(string prefix)
 		{
-			StringBuilder e = new StringBuilder();
-			e.Append(prefix);
-			e.Append(this.Text);
-			e.Append(Messages.GetString(142330));
-			e.Append(CollectionHelpers.NewLine);
-			foreach (TreeNode v in this.ChildList)
+			StringBuilder builder = new StringBuilder();
+			builder.Append(prefix);
+			builder.Append(this.Text);
+			builder.Append(Messages.GetString(142330));
+			builder.Append(CollectionHelpers.NewLine);
+			foreach (TreeNode child in this.ChildList)
 			{
 				// Each nesting level adds the indent string once more to the prefix, so the dump
 				// shows depth by indentation.
-				e.Append(v.ToString(prefix + Messages.GetString(65152)));
+				builder.Append(child.ToString(prefix + Messages.GetString(65152)));
 			}
 			// The closing line uses the same prefix as the opening line so each node's block is
 			// bracketed at its own indent.
-			e.Append(prefix);
-			e.Append(Messages.GetString(142338));
-			e.Append(CollectionHelpers.NewLine);
-			return e.ToString();
+			builder.Append(prefix);
+			builder.Append(Messages.GetString(142338));
+			builder.Append(CollectionHelpers.NewLine);
+			return builder.ToString();
 		}
 		/// <summary>
 		/// Creates a copy of this instance.
@@ -177,16 +177,16 @@ namespace Trees
 		{
 			// The copy gets a fresh child list and no parent; item and extra sets are copied so
 			// edits to the clone never reach the original.
-			var ms = new TreeNode(CollectionHelpers.CreateList(), this.Depth, new ChangeSet((IEnumerable)this.ItemSet), null, new ChangeSet((IEnumerable)this.ExtraSet), this.Text, this.EnabledState);
-			foreach (TreeNode e in this.ChildList)
+			var copy = new TreeNode(CollectionHelpers.CreateList(), this.Depth, new ChangeSet((IEnumerable)this.ItemSet), null, new ChangeSet((IEnumerable)this.ExtraSet), this.Text, this.EnabledState);
+			foreach (TreeNode child in this.ChildList)
 			{
-				TreeNode v = e.DeepClone();
+				TreeNode childCopy = child.DeepClone();
 				// Redundant with AddChild, which also sets Parent, but harmless since both assign
 				// the same node.
-				v.Parent = ms;
-				ms.AddChild(v);
+				childCopy.Parent = copy;
+				copy.AddChild(childCopy);
 			}
-			return ms;
+			return copy;
 		}
 	}
 }
