@@ -78,8 +78,7 @@ internal class InsertionOrderedDictionary
         get {
             // A new list is filled on each call, so it reflects the dictionary only as of that
             // call.
-            IList values = CollectionHelpers.CreateList(
-                ((ICollection)keyOrder).Count);
+            IList values = CollectionHelpers.CreateList(keyOrder.Count);
             foreach (object key in keyOrder) {
                 values.Add(entries[key]);
             }

@@ -34,12 +34,12 @@ internal class InsertionOrderedDictionaryEnumerator
     }
 
     public virtual bool MoveNext() {
-        if (index >= ((ICollection)dictionary.keyOrder).Count) {
+        if (index >= dictionary.keyOrder.Count) {
             return false;
         }
         // Index is raised before the compare; once it reaches Count it stays there and later calls
         // keep returning false.
-        return (index = index + 1) < ((ICollection)dictionary.keyOrder).Count;
+        return (index = index + 1) < dictionary.keyOrder.Count;
     }
 
     public virtual void Reset() {
@@ -53,7 +53,7 @@ internal class InsertionOrderedDictionaryEnumerator
     [SpecialName]
     private object GetCurrentKey() {
         // Key, Value, Entry and Current throw before the first MoveNext or after the end.
-        if (index < 0 || index >= ((ICollection)dictionary.keyOrder).Count) {
+        if (index < 0 || index >= dictionary.keyOrder.Count) {
             throw new InvalidOperationException();
         }
         return dictionary.keyOrder[index];

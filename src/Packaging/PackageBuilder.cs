@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Packaging;
 using tEUNHmgO61UawDVKG45;
 using Hgin4Ngb58VOufkdyoF;
 using eZ0QeCLhR3xOQynpru1;
@@ -30,9 +29,9 @@ namespace Packaging
 			Segment[] segments;
 			// Segments keep the order in which entries were added; an empty list yields an empty
 			// package.
-			segments = new Segment[((ICollection)entries).Count];
+			segments = new Segment[entries.Count];
 			index = 0;
-			while ((index < ((ICollection)entries).Count))
+			while ((index < entries.Count))
 			{
 				segments[index] = ((Segment)entries[index]);
 				index++;

@@ -18,10 +18,9 @@ namespace TextCodecs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsOneOf(string value, params string[] candidates)
 		{
-			string[] array = candidates;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < candidates.Length; i++)
 			{
-				if (value == array[i])
+				if (value == candidates[i])
 				{
 					return true;
 				}

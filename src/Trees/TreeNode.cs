@@ -68,7 +68,7 @@ namespace Trees
 		/// </summary>
 		public virtual IChangeSet Extras
 		{
-			get { return new ChangeSet((IEnumerable)ExtraSet); }
+			get { return new ChangeSet(ExtraSet); }
 		}
 		/// <summary>
 		/// Gets the name of this node.
@@ -90,8 +90,8 @@ namespace Trees
 		public virtual IChangeSet Items
 		{
 			// Getter and setter both copy, so the stored set is never shared with callers.
-			get { return new ChangeSet((IEnumerable)ItemSet); }
-			set { ItemSet = new ChangeSet((IEnumerable)value); }
+			get { return new ChangeSet(ItemSet); }
+			set { ItemSet = new ChangeSet(value); }
 		}
 		/// <summary>
 		/// Gets or sets the parent node of the current node.
@@ -177,7 +177,7 @@ namespace Trees
 		{
 			// The copy gets a fresh child list and no parent; item and extra sets are copied so
 			// edits to the clone never reach the original.
-			var copy = new TreeNode(CollectionHelpers.CreateList(), this.Depth, new ChangeSet((IEnumerable)this.ItemSet), null, new ChangeSet((IEnumerable)this.ExtraSet), this.Text, this.EnabledState);
+			var copy = new TreeNode(CollectionHelpers.CreateList(), this.Depth, new ChangeSet(this.ItemSet), null, new ChangeSet(this.ExtraSet), this.Text, this.EnabledState);
 			foreach (TreeNode child in this.ChildList)
 			{
 				TreeNode childCopy = child.DeepClone();

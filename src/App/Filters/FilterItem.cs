@@ -8,7 +8,7 @@ namespace App.Filters
         public NodeSummary Rule { get { return rule; } }
         public override bool Equals(object obj)
         {
-            if (obj == (object)this) return true;
+            if (obj == this) return true;
             FilterItem other = obj as FilterItem;
             if (other == null) return false;
             return EqualsCore(other);

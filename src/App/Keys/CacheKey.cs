@@ -17,7 +17,7 @@ namespace App.Keys
         public int Level { get { return level; } }
         public override bool Equals(object obj)
         {
-            if (obj == (object)this) return true;
+            if (obj == this) return true;
             CacheKey other = obj as CacheKey;
             if (other == null) return false;
             return EqualsCore(other);

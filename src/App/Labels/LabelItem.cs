@@ -8,7 +8,7 @@ namespace App.Labels
         public NodeSummary GetLabel() { return label; }
         public override bool Equals(object obj)
         {
-            if (obj == (object)this) return true;
+            if (obj == this) return true;
             LabelItem other = obj as LabelItem;
             if (other == null) return false;
             return EqualsCore(other);

@@ -11,7 +11,7 @@ namespace App.Spans
         /// <summary>
         /// Builds a span with a null metric.
         /// </summary>
-        public SourceSpan(NodeSummary start,NodeSummary end,NodeSummary length):this(start,end,length,(Metric)null){}
+        public SourceSpan(NodeSummary start,NodeSummary end,NodeSummary length):this(start,end,length,null){}
         public SourceSpan(NodeSummary start,NodeSummary end,NodeSummary length,Metric metric){this.start=start;this.end=end;this.length=length;this.metric=metric;}
         public NodeSummary GetStart() { return start; }
         public NodeSummary GetEnd() { return end; }
@@ -19,7 +19,7 @@ namespace App.Spans
         public Metric GetMetric() { return metric; }
         public override bool Equals(object obj)
         {
-            if (obj == (object)this) return true;
+            if (obj == this) return true;
             SourceSpan other = obj as SourceSpan;
             if (other == null) return false;
             return EqualsCore(other);

@@ -78,7 +78,7 @@ namespace Binding.Members
     [MethodImpl(MethodImplOptions.NoInlining)]
     public object Clone()
     {
-      return (object) new MemberSet(CYlo40NjfBjljbPQqdU.MemberFactory.aIudv0VvDi(this.Member));
+      return new MemberSet(CYlo40NjfBjljbPQqdU.MemberFactory.aIudv0VvDi(this.Member));
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool MatchesTarget(a0LFff9JCpnMqjEJkah.SyncCutoff target)
