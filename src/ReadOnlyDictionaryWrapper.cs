@@ -60,7 +60,7 @@ internal class ReadOnlyDictionaryWrapper
         return dictionary[key];
     }
 
-    internal static bool ReturnsTrue4() {
+    internal static new bool ReturnsTrue() {
         return true;
     }
 

@@ -57,11 +57,11 @@ internal class ReadOnlyListWrapper
         return list[index];
     }
 
-    internal static bool ReturnsTrue5() {
+    internal static new bool ReturnsTrue() {
         return true;
     }
 
-    internal static bool ReturnsFalse4() {
+    internal static new bool ReturnsFalse() {
         return false;
     }
 }
