@@ -99,14 +99,14 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void BlockCopierCopiesOneByteAfterClose()
+        public void BlockCopierCopiesOneByteAfterInit()
         {
             ICopyStep copier = new BlockCopier();
             byte[] input = { 5, 6 };
             byte[] output = new byte[3];
 
             Assert.Throws<InvalidOperationException>(() => copier.CopyBlock(input, 0, output, 0));
-            copier.Close(true, new CloseEventArgs());
+            copier.Init(true, new CloseEventArgs());
             Assert.Equal(1, copier.CopyBlock(input, 1, output, 2));
             Assert.Equal(new byte[] { 0, 0, 6 }, output);
             Assert.Throws<CopyException>(() => copier.CopyBlock(input, 2, output, 0));

@@ -19,7 +19,7 @@ namespace App.Streams
         /// </summary>
         /// <param name="forEncryption">Ignored.</param>
         /// <param name="param">Ignored.</param>
-        public void Close(bool forEncryption, CloseEventArgs param)
+        public void Init(bool forEncryption, CloseEventArgs param)
         {
             // Both arguments are ignored. The only effect is to enable CopyBlock.
             this.initialised = true;
@@ -38,7 +38,7 @@ namespace App.Streams
         /// </summary>
         public bool IsReady
         {
-            // This is true even before Close, so it does not show whether CopyBlock will succeed.
+            // This is true even before Init, so it does not show whether CopyBlock will succeed.
             get { return true; }
         }
 
@@ -46,7 +46,7 @@ namespace App.Streams
         /// Gets the block size.
         /// </summary>
         /// <returns>The number of bytes copied per block.</returns>
-        public int Priority()
+        public int GetBlockSize()
         {
             return 1;
         }
@@ -63,7 +63,7 @@ namespace App.Streams
         /// <exception cref="CopyException">Input or output buffer too short</exception>
         public int CopyBlock(byte[] input, int inOff, byte[] output, int outOff)
         {
-            // CopyBlock refuses to run until Close has set this flag, so Close must be called
+            // CopyBlock refuses to run until Init has set this flag, so Init must be called
             // first. Neither Reset nor anything else shown clears it again.
             if (!initialised)
             {
@@ -79,14 +79,14 @@ namespace App.Streams
             {
                 throw new CopyException(ResourceStrings.Get(99818));
             }
-            // The loop runs once, matching the block size of 1 reported by Priority.
+            // The loop runs once, matching the block size of 1 reported by GetBlockSize.
             for (int i = 0; i < 1; i++)
             {
                 output[i+outOff] = input[i+inOff];
             }
 
             // Callers should advance both offsets by this count. It is always 1, the same as
-            // Priority.
+            // GetBlockSize.
             return 1;
         }
 

@@ -5,13 +5,13 @@ namespace App.Streams
     /// </summary>
     internal interface ICopyStep
     {
-        void Close(bool forEncryption, CloseEventArgs param);
+        void Init(bool forEncryption, CloseEventArgs param);
 
         string Label { get; }
 
         bool IsReady { get; }
 
-        int Priority();
+        int GetBlockSize();
 
         int CopyBlock(byte[] input, int inOff, byte[] output, int outOff);
 
