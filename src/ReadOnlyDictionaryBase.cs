@@ -6,8 +6,8 @@ using System.Collections;
 /// </summary>
 internal abstract class ReadOnlyDictionaryBase
     : IDictionary {
-    public abstract bool Contains( object p0 );
-    public abstract void CopyTo( Array p0, int p1 );
+    public abstract bool Contains( object key );
+    public abstract void CopyTo( Array array, int index );
     public abstract int Count {
         get;
     }
@@ -38,7 +38,7 @@ internal abstract class ReadOnlyDictionaryBase
     /// Subclasses supply only this lookup; the indexer getter routes here while its setter always
     /// throws.
     /// </summary>
-    protected abstract object LookupValue( object p0 );
+    protected abstract object LookupValue( object key );
 
     protected ReadOnlyDictionaryBase() {
         Initializer.Initialize();

@@ -6,8 +6,8 @@ using System.Collections;
 /// </summary>
 internal abstract class ReadOnlyListBase
     : IList {
-    public abstract bool Contains( object p0 );
-    public abstract void CopyTo( Array p0, int p1 );
+    public abstract bool Contains( object value );
+    public abstract void CopyTo( Array array, int index );
     public abstract int Count
     {
         get;
@@ -15,7 +15,7 @@ internal abstract class ReadOnlyListBase
 
     public abstract IEnumerator GetEnumerator();
 
-    public abstract int IndexOf( object p0 );
+    public abstract int IndexOf( object value );
 
     public abstract bool IsFixedSize {
         get;
@@ -32,7 +32,7 @@ internal abstract class ReadOnlyListBase
     /// <summary>
     /// Backs the indexer getter; any range check on the index is left to the subclass.
     /// </summary>
-    protected abstract object GetItemAt( int p0 );
+    protected abstract object GetItemAt( int index );
 
     protected ReadOnlyListBase() {
         Initializer.Initialize();
